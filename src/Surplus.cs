@@ -29,10 +29,12 @@ namespace 大作业
                                 {
                                     // Convert.ToInt32 throws FormatException on non-numeric text.
                                     exclude_row[j] = Convert.ToInt32(row[j]);
+                                    k = exclude_row[j];
                                 }
                                 if (((1 == i)))
                                 {
                                     exclude_col[j] = Convert.ToInt32(col[j]);
+                                    k = exclude_col[j];
                                 }
                                 count += k;
                             }
@@ -159,6 +161,25 @@ namespace 大作业
             {
                 return a[0, 0];
             }
+            if (3 < matrix_hang)
+            {
+                // From order 4 on, expand along the first row: each a0i times (-1)^i and the value
+                // of the minor without row 0 and column i.
+                double value = 0;
+                for (int i = 0; i < matrix_hang; i++)
+                {
+                    double[,] minor = new double[matrix_hang - 1, matrix_hang - 1];
+                    for (int j = 1; j < matrix_hang; j++)
+                    {
+                        for (int m = 0; m < matrix_hang - 1; m++)
+                        {
+                            minor[j - 1, m] = a[j, m < i ? m : m + 1];
+                        }
+                    }
+                    value += Math.Pow((-1), i) * a[0, i] * calValue(minor);
+                }
+                return value;
+            }
             if (2 == matrix_hang)
             {
                 // 2x2 case: [[1,2],[3,4]] gives 1*4 - 2*3 = -2.
@@ -174,7 +195,7 @@ namespace 大作业
                 for (i = 0; i < matrix_hang; i++)
                 {
                     value_pos = a[0, i];
-                    // For order 3 and above, this adds the products along wrapped diagonals, and
+                    // For order 3, this adds the products along wrapped diagonals, and
                     // m++ % matrix_hang wraps the column index. For 3x3 that is a00*a11*a22 +
                     // a01*a12*a20 + a02*a10*a21.
                     for (j = 1, m = i + 1; j < matrix_hang; j++)

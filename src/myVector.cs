@@ -76,7 +76,7 @@ namespace 大作业
             // stop it.
             double[] output = new double[3];
             output[0] = a[1] * b[2] - b[1] * a[2];
-            output[1] = a[2] * b[1] - a[0] * b[2];
+            output[1] = a[2] * b[0] - a[0] * b[2];
             output[2] = a[0] * b[1] - b[0] * a[1];
 
             return output;
