@@ -57,15 +57,19 @@ namespace 大作业
                                 }
                             }
                         }//这一步是将rnums中除去exclude_row[]以外的数保留下来 
+                        if (Array.FindAll(rnums, r => r != 0).Length != num)
+                        {
+                            MessageBox.Show("输入有误");
+                            return;
+                        }
 
                         int[] rcode = new int[num];
                         int[] ccode = new int[num];//新建两个num列数组，依旧是因为行列值相同所以都用一个num列数组进行存放 
                         j = 0;
                         i = 0;
-                        // This loop expects exactly num nonzero entries in rnums. Duplicate or
-                        // out-of-range row numbers leave more than num entries, and rcode then
-                        // overflows with IndexOutOfRangeException. If fewer than num remain, i
-                        // stays at matrix_hang and the while loop never ends.
+                        // Duplicate or out-of-range row or column numbers would leave more than num
+                        // nonzero entries in rnums and overflow rcode or ccode, so each pass tells
+                        // them as 输入有误 first.
                         while (j < num)
                         {
                             for (; i < matrix_hang; i++) //现在将上述的rnums数组中的非0项存到rcode数组中 
@@ -92,6 +96,11 @@ namespace 大作业
                                     rnums[i] = 0;
                                 }
                             }
+                        }
+                        if (Array.FindAll(rnums, r => r != 0).Length != num)
+                        {
+                            MessageBox.Show("输入有误");
+                            return;
                         }
                         j = 0;
                         i = 0;
