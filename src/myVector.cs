@@ -58,8 +58,8 @@ namespace 大作业
             return output;
         }
         /// <summary>
-        /// Three-dimensional cross product a × b. Only indices 0 to 2 are read, so arrays shorter
-        /// than 3 throw IndexOutOfRangeException even after the dialog.
+        /// Three-dimensional cross product a × b. Only indices 0 to 2 are read; on a size mismatch
+        /// the dialog is shown and three zeros come back.
         /// </summary>
         public static double[] arrayConMultiplyThreeVector(double[] a, double[] b)
         {
@@ -70,10 +70,9 @@ namespace 大作业
             if (m != n)
             {
                 MessageBox.Show("维数不等不能相乘");
+                return new double[3];
 
             }
-            // The computation runs whether or not the dialog was shown; the length check does not
-            // stop it.
             double[] output = new double[3];
             output[0] = a[1] * b[2] - b[1] * a[2];
             output[1] = a[2] * b[0] - a[0] * b[2];
@@ -93,6 +92,7 @@ namespace 大作业
             if (m != n)
             {
                 MessageBox.Show("维数不等不能相乘");
+                return new double[3];
 
             }
             // Always three components even though the inputs have two, so the result can be

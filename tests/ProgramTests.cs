@@ -132,6 +132,8 @@ namespace 大作业
             Assert.Contains("[box] 向量维数不同，无法相加\n", run("1", "1", "1", "2", "1", "2"));
             Assert.Contains("[box] 向量维数不同，无法相减\n", run("2", "1", "1", "2", "1", "2"));
             Assert.Contains("[box] 维数不等不能相乘\n", run("3", "3", "1", "2", "3", "4", "1", "2", "3", "4"));
+            Assert.Contains("[box] 维数不等不能相乘\n", run("3", "2", "1", "2", "3", "1", "2", "3"));
+            Assert.Contains("[box] 维数不等不能相乘\n", run("4", "1", "1", "2", "1", "2"));
         }
 
         [Fact]
