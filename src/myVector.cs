@@ -11,8 +11,8 @@ namespace 大作业
     {
         public static double[] arrayPlusVector(double[] a, double[] b)
         {
-            int m = (int)a.GetLength(0);
-            int n = (int)b.GetLength(0);
+            int m = a.GetLength(0);
+            int n = b.GetLength(0);
 
             // Output takes the length of a, so on a size mismatch the caller receives m zeros, not
             // an error.
@@ -35,8 +35,8 @@ namespace 大作业
         }
         public static double[] arrayMinusVector(double[] a, double[] b)
         {
-            int m = (int)a.GetLength(0);
-            int n = (int)b.GetLength(0);
+            int m = a.GetLength(0);
+            int n = b.GetLength(0);
 
             // Sized from a; when lengths differ the result is a zero array of a's length after the
             // dialog.
