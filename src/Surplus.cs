@@ -31,7 +31,7 @@ namespace 大作业
                                     exclude_row[j] = Convert.ToInt32(row[j]);
                                     k = exclude_row[j];
                                 }
-                                if (((1 == i)))
+                                if (1 == i)
                                 {
                                     exclude_col[j] = Convert.ToInt32(col[j]);
                                     k = exclude_col[j];
@@ -74,7 +74,7 @@ namespace 大作业
                         {
                             for (; i < matrix_hang; i++) //现在将上述的rnums数组中的非0项存到rcode数组中 
                             {
-                                if (rnums[i] != 0 && rnums[i] != 0)
+                                if (rnums[i] != 0)
                                 {
                                     rcode[j] = rnums[i];
                                     j++;
@@ -108,7 +108,7 @@ namespace 大作业
                         {
                             for (; i < matrix_hang; i++)
                             {
-                                if (rnums[i] != 0 && rnums[i] != 0)
+                                if (rnums[i] != 0)
                                 {
                                     ccode[j] = rnums[i];
                                     j++;
